@@ -1,0 +1,123 @@
+using System;
+
+public class ChargeFieldHandle : IDisposable
+{
+    private unsafe Computational.ChargeField* instance_;
+
+    unsafe public ChargeFieldHandle(Computational.ChargeField* instance)
+    {
+        instance_ = instance;
+    }
+
+    #region Methods
+
+    unsafe private void DestroyInstance()
+    {
+        NativeMethods.Delete((void*)instance_);
+        instance_ = null;
+    }
+
+    unsafe public Computational.ChargeField* GetInstance()
+    {
+        return instance_;
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            DestroyInstance();
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+
+    #endregion
+}
+
+public class ComputationalApiHandle : IDisposable
+{
+    private unsafe Computational.ComputationalAPI* instance_;
+
+    unsafe public ComputationalApiHandle(Computational.ComputationalAPI* instance)
+    {
+        instance_ = instance;
+    }
+
+    #region Methods
+
+    unsafe private void DestroyInstance()
+    {
+        Computational.ComputationalAPI* instance = instance_;
+        if (instance != null)
+        {
+            NativeMethods.ComputationalAPIDestructor(instance);
+            NativeMethods.Delete((void*)instance);
+            instance_ = null;
+        }
+    }
+
+    unsafe public Computational.ComputationalAPI* GetInstance()
+    {
+        return instance_;
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            DestroyInstance();
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+
+    #endregion
+}
+
+public class ProjectedFieldsHandle : IDisposable
+{
+    private unsafe Computational.ProjectedChargeFields* instance_;
+
+    unsafe public ProjectedFieldsHandle(Computational.ProjectedChargeFields* instance)
+    {
+        instance_ = instance;
+    }
+
+    #region Methods
+
+    unsafe private void DestroyInstance()
+    {
+        NativeMethods.Delete((void*)instance_);
+        instance_ = null;
+    }
+
+    unsafe public Computational.ProjectedChargeFields* GetInstance()
+    {
+        return instance_;
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            DestroyInstance();
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+
+    #endregion
+}

@@ -1,0 +1,28 @@
+namespace ManagedWrappers
+{
+    using ManagedWrappers;
+
+    public partial class ChargeField : ChargeFieldHandle
+    {
+        unsafe public float MagneticField(double t, double x, double z)
+        {
+            return (float)NativeMethods.ChargeFieldMagneticField(GetInstance(), t, x, z);
+        }
+        unsafe public float MagneticFieldAmplitude(double t, double x, double z)
+        {
+            return (float)NativeMethods.ChargeFieldMagneticFieldAmplitude(GetInstance(), t, x, z);
+        }
+        unsafe public float MagneticFieldNormalized(double t, double x, double z)
+        {
+            return (float)(NativeMethods.ChargeFieldMagneticField(GetInstance(), t, x, z) / NativeMethods.ChargeFieldMagneticFieldAmplitude(GetInstance(), t, x, z));
+        }
+        unsafe public float ZCoordinate(double t)
+        {
+            return (float)NativeMethods.ChargeFieldZCoordinate(GetInstance(), t);
+        }
+        unsafe public float ZCoordinateNormalized(double t)
+        {
+            return (float)NativeMethods.ChargeFieldZCoordinateNormalized(GetInstance(), t);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace EMOscillator
+{
+    public enum DisplayMode
+    {
+        ShowXYPlane,
+        ShowXZPlane
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace EMOscillator
+{
+    class DoubleBufferedPanel : Panel
+    {
+        public DoubleBufferedPanel()
+            :base()
+        {
+            DoubleBuffered = true;
+            BackColor = Color.Gainsboro;
+        }
+    }
+}
