@@ -32,6 +32,7 @@ namespace EMOscillator
 			legendPanels_["Poynting"] = poyntingVectorLegendPanel;
 
 			defaultLegendHeight_ = presentationAndLegendPanel.RowStyles[1].Height;
+			GuiHelpers.SelectOneLink(ProblemLinks, pointChargeProblemLink);
 
 			Canvas = new DoubleBufferedCanvas();
 			CreatePointChargeProblem();
@@ -198,18 +199,26 @@ namespace EMOscillator
 
 
 		#region Problem links
+		private LinkLabel[] ProblemLinks
+		{
+			get { return new[] { pointChargeProblemLink, phaseSurfaceProblemLink, fieldVectorGridProblemLink }; }
+		}
+
 		private void pointChargeProblemLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			GuiHelpers.SelectOneLink(ProblemLinks, pointChargeProblemLink);
 			SetCurrentProblem(PointChargeProblemInstance);
 		}
 
 		private void phaseSurfaceProblemLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			GuiHelpers.SelectOneLink(ProblemLinks, phaseSurfaceProblemLink);
 			SetCurrentProblem(PhaseSurfaceProblemInstance);
 		}
 
 		private void fieldVectorGridProblemLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			GuiHelpers.SelectOneLink(ProblemLinks, fieldVectorGridProblemLink);
 			SetCurrentProblem(FieldVectorGridProblemInstance);
 		}
 		#endregion
@@ -518,6 +527,9 @@ namespace EMOscillator
 		{
 			this.presentationCaptionLabel = new System.Windows.Forms.Label();
 			this.closeButton = new System.Windows.Forms.Button();
+			this.pointChargeProblemLink = new System.Windows.Forms.LinkLabel();
+			this.phaseSurfaceProblemLink = new System.Windows.Forms.LinkLabel();
+			this.fieldVectorGridProblemLink = new System.Windows.Forms.LinkLabel();
 			this.presentationAndLegendPanel = new System.Windows.Forms.TableLayoutPanel();
 			this.legendPanel = new System.Windows.Forms.FlowLayoutPanel();
 			this.invisibleElectricLegendPanel = new System.Windows.Forms.Panel();
@@ -647,6 +659,48 @@ namespace EMOscillator
 			this.closeButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.closeButton.UseVisualStyleBackColor = false;
 			this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
+			// 
+			// pointChargeProblemLink
+			// 
+			this.pointChargeProblemLink.BackColor = System.Drawing.Color.SteelBlue;
+			this.pointChargeProblemLink.Font = new System.Drawing.Font("Segoe UI", 11.25F);
+			this.pointChargeProblemLink.LinkColor = System.Drawing.Color.LightSteelBlue;
+			this.pointChargeProblemLink.Location = new System.Drawing.Point(120, 11);
+			this.pointChargeProblemLink.Name = "pointChargeProblemLink";
+			this.pointChargeProblemLink.Size = new System.Drawing.Size(226, 24);
+			this.pointChargeProblemLink.TabIndex = 11;
+			this.pointChargeProblemLink.TabStop = true;
+			this.pointChargeProblemLink.Text = "Поле точечного заряда";
+			this.pointChargeProblemLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.pointChargeProblemLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.pointChargeProblemLink_LinkClicked);
+			// 
+			// phaseSurfaceProblemLink
+			// 
+			this.phaseSurfaceProblemLink.BackColor = System.Drawing.Color.SteelBlue;
+			this.phaseSurfaceProblemLink.Font = new System.Drawing.Font("Segoe UI", 11.25F);
+			this.phaseSurfaceProblemLink.LinkColor = System.Drawing.Color.LightSteelBlue;
+			this.phaseSurfaceProblemLink.Location = new System.Drawing.Point(120, 35);
+			this.phaseSurfaceProblemLink.Name = "phaseSurfaceProblemLink";
+			this.phaseSurfaceProblemLink.Size = new System.Drawing.Size(226, 24);
+			this.phaseSurfaceProblemLink.TabIndex = 12;
+			this.phaseSurfaceProblemLink.TabStop = true;
+			this.phaseSurfaceProblemLink.Text = "Волновой фронт";
+			this.phaseSurfaceProblemLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.phaseSurfaceProblemLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.phaseSurfaceProblemLink_LinkClicked);
+			// 
+			// fieldVectorGridProblemLink
+			// 
+			this.fieldVectorGridProblemLink.BackColor = System.Drawing.Color.SteelBlue;
+			this.fieldVectorGridProblemLink.Font = new System.Drawing.Font("Segoe UI", 11.25F);
+			this.fieldVectorGridProblemLink.LinkColor = System.Drawing.Color.LightSteelBlue;
+			this.fieldVectorGridProblemLink.Location = new System.Drawing.Point(120, 59);
+			this.fieldVectorGridProblemLink.Name = "fieldVectorGridProblemLink";
+			this.fieldVectorGridProblemLink.Size = new System.Drawing.Size(226, 24);
+			this.fieldVectorGridProblemLink.TabIndex = 13;
+			this.fieldVectorGridProblemLink.TabStop = true;
+			this.fieldVectorGridProblemLink.Text = "Поле осциллятора";
+			this.fieldVectorGridProblemLink.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.fieldVectorGridProblemLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.fieldVectorGridProblemLink_LinkClicked);
 			// 
 			// presentationAndLegendPanel
 			// 
@@ -1647,6 +1701,9 @@ namespace EMOscillator
 			this.Controls.Add(this.presentationAndLegendPanel);
 			this.Controls.Add(this.presentationCaptionLabel);
 			this.Controls.Add(this.closeButton);
+			this.Controls.Add(this.pointChargeProblemLink);
+			this.Controls.Add(this.phaseSurfaceProblemLink);
+			this.Controls.Add(this.fieldVectorGridProblemLink);
 			this.Font = new System.Drawing.Font("Segoe UI", 14.25F);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Margin = new System.Windows.Forms.Padding(4, 6, 4, 6);
@@ -1702,6 +1759,9 @@ namespace EMOscillator
 		#endregion
 
 		private System.Windows.Forms.Button closeButton;
+		private System.Windows.Forms.LinkLabel pointChargeProblemLink;
+		private System.Windows.Forms.LinkLabel phaseSurfaceProblemLink;
+		private System.Windows.Forms.LinkLabel fieldVectorGridProblemLink;
 		private System.Windows.Forms.Label presentationCaptionLabel;
 		private System.Windows.Forms.TableLayoutPanel presentationAndLegendPanel;
 		private System.Windows.Forms.FlowLayoutPanel legendPanel;

@@ -40,7 +40,7 @@ namespace EMOscillator
         {
             switch (mode)
             {
-                case DisplayMode.XYPlane: return "XY";
+                case DisplayMode.ShowXYPlane: return "XY";
                 default: return "XZ";
             }
         }
@@ -49,7 +49,7 @@ namespace EMOscillator
 
 namespace EMOscillator.FieldVectorGridProblem
 {
-    public sealed class Problem: ProblemBase
+    public sealed class Problem: FieldProblem.ProblemBase
     {
         private float maxRadius_;
         private Settings settings_ = new Settings();
@@ -142,12 +142,12 @@ namespace EMOscillator.FieldVectorGridProblem
             }
 
             solution_.Reset();
-            solution_.DipoleMoment = (float)Computational.Computational.GetCurrentDipoleMoment(settings_.Time);
+            solution_.DipoleMoment = (float)Computational.GetCurrentDipoleMoment(settings_.Time);
             solution_.WaveFrontRadius = (float)(settings_.Time * settings_.WaveSpeed);
 
-            PointF electricField = Computational.Computational.XZPlaneGetElectricAmplitude(settings_.NearbyDistance, 0, 0);
+            PointF electricField = Computational.XZPlaneGetElectricAmplitude(settings_.NearbyDistance, 0, 0);
             float electricAmplitude = PointFHelpers.GetLength(electricField);
-            float magneticAmplitude = Computational.Computational.XZPlaneGetMagneticAmplitude(settings_.NearbyDistance, 0, 0);
+            float magneticAmplitude = Computational.XZPlaneGetMagneticAmplitude(settings_.NearbyDistance, 0, 0);
 
             foreach (var point in solution_.GridPoints)
             {
@@ -157,13 +157,13 @@ namespace EMOscillator.FieldVectorGridProblem
                     if (settings_.GridMode == Settings.GridDisplayMode.RadialGrid)
                     {
                         solution_.ElectricField.Add(PointFHelpers.Scale(
-                            Computational.Computational.XZPlaneGetNormalizedElectricField(
+                            Computational.XZPlaneGetNormalizedElectricField(
                             settings_.Time, point.X, 0.0, point.Y),
                             RatioFaker.Faker(distanceToOscillator, 1f)
                             ));
                         solution_.MagneticField.Add(
                             (float)(
-                                (-Computational.Computational.XZPlaneGetNormalizedMagneticField(
+                                (-Computational.XZPlaneGetNormalizedMagneticField(
                                 settings_.Time, point.X, 0.0, point.Y)
                                  * RatioFaker.Faker(distanceToOscillator, 1f))
                                  / settings_.MaximumAcceptableAmplitudeVectorLength));
@@ -171,13 +171,13 @@ namespace EMOscillator.FieldVectorGridProblem
                     else
                     {
                         solution_.ElectricField.Add(PointFHelpers.Scale(
-                            Computational.Computational.XZPlaneGetElectricField(
+                            Computational.XZPlaneGetElectricField(
                             settings_.Time, point.X, 0.0, point.Y),
                             settings_.PresentationSize.Height * settings_.HonestVectorsSizeFactor / electricAmplitude
                             ));
                         solution_.MagneticField.Add(
                             (float)(
-                                (-Computational.Computational.XZPlaneGetMagneticField(
+                                (-Computational.XZPlaneGetMagneticField(
                                 settings_.Time, point.X, 0.0, point.Y)
                                  / magneticAmplitude) * 7));
                     }
@@ -322,7 +322,7 @@ namespace EMOscillator.FieldVectorGridProblem
 
         private void SetStableTime()
         {
-            StableTime = Computational.Computational.GetTime(
+            StableTime = Computational.GetTime(
                 settings_.PresentationSize.Width / 2,
                 settings_.PresentationSize.Height / 2);
         }

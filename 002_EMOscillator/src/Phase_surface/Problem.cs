@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.ComponentModel;
-using AnimatedTimeProperty;
+using TimeAnimatedEventArgs = EMOscillator.AnimatedTimeProperty.TimeAnimatedEventArgs;
 using EMOscillator.FieldProblem;
 
 namespace EMOscillator.PhaseSurfaceProblem
@@ -10,7 +10,7 @@ namespace EMOscillator.PhaseSurfaceProblem
     /// <summary>
     /// Контроллер задачи о волновом фронте
     /// </summary>
-    public sealed class Problem : ProblemBase
+    public sealed class Problem : FieldProblem.ProblemBase
     {
         /// <summary>
         /// Параметры задачи
@@ -39,7 +39,7 @@ namespace EMOscillator.PhaseSurfaceProblem
         /// <summary>
         /// Настройки задачи
         /// </summary>
-        public override SettingsBase ProblemSettings
+        public override ProblemBase.SettingsBase ProblemSettings
         {
             get { return settings_; }
         }

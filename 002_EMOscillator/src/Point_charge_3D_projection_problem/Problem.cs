@@ -1,8 +1,8 @@
-using EMOscillator.ManagedWrappers;
+using ManagedWrappers;
 using EMOscillator.FieldProblem;
 using System.Drawing;
 using System.ComponentModel;
-using AnimatedTimeProperty;
+using TimeAnimatedEventArgs = EMOscillator.AnimatedTimeProperty.TimeAnimatedEventArgs;
 
 namespace EMOscillator.PointCharge3DProblem
 {
