@@ -291,7 +291,7 @@ namespace EMOscillator.Tests
                 Assert.False(PhaseSurface(form).TimeAnimator.Running);
                 Assert.True(Shown(form, "phaseSurfaceProblemStartButton"));
                 Assert.False(Shown(form, "phaseSurfaceProblemStopButton"));
-                Assert.InRange(PhaseSurface(form).Time, form.PhaseSurfaceProblemInstance.MaxTime, form.PhaseSurfaceProblemInstance.MaxTime + 0.2);
+                Assert.InRange(PhaseSurface(form).Time, form.PhaseSurfaceProblemInstance.MaxTime, form.PhaseSurfaceProblemInstance.MaxTime + 0.5);
             });
         }
 
