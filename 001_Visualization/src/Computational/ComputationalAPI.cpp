@@ -18,10 +18,9 @@ namespace Computational
         dipoleMoment_ = dipoleMoment;
     }
 
-    void ComputationalAPI::SetUpXYPlane(double height, double step)
+    void ComputationalAPI::SetUpXYPlane(double height, double /*step: nothing reads it back*/)
     {
         xyPlaneHeight_ = height;
-        xyPlaneStep_ = step;
     }
 
     double ComputationalAPI::GetCurrentDipoleMoment(double t) const

@@ -59,7 +59,6 @@ namespace Computational
         double speed_ = 1;
         double dipoleMoment_ = 0;
         double xyPlaneHeight_ = 0;
-        double xyPlaneStep_ = 0;
         double xzPlanePhaseSurfaceRadius_ = 0;
         double xyPlanePhaseSurfaceRadius_ = 0;
         double equalIntensitySurfaceRadius_ = 0;
