@@ -503,12 +503,17 @@ namespace EMOscillator.Tests
             {
                 var problem = new PointCharge3DProblem.Problem(form);
                 var settings = (PointCharge3DProblem.Problem.Settings)problem.ProblemSettings;
-                settings.ObservationPoint = new PointF3D(80, 0, 30);
-                settings.CenterOffset = new PointF(320, 320);
-
                 object solution = typeof(PointCharge3DProblem.Problem).GetField("solution_", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(problem);
-                var observation = (PointF)solution.GetType().GetProperty("ObservationPoint").GetValue(solution);
                 float axis = (float)(-Math.Sqrt(2) / 4);
+
+                // the observation point alone must rebuild the projected fields
+                settings.ObservationPoint = new PointF3D(80, 0, 30);
+                var observation = (PointF)solution.GetType().GetProperty("ObservationPoint").GetValue(solution);
+                Assert.Equal(80 * axis, observation.X, 3);
+                Assert.Equal(80 * axis + 30, observation.Y, 3);
+
+                settings.CenterOffset = new PointF(320, 320);
+                observation = (PointF)solution.GetType().GetProperty("ObservationPoint").GetValue(solution);
                 Assert.Equal(320 + 80 * axis, observation.X, 3);
                 Assert.Equal(320 + 80 * axis + 30, observation.Y, 3);
             });

@@ -198,6 +198,7 @@ namespace EMOscillator.PointCharge3DProblem
                 set
                 {
                     observationPoint_ = value;
+                    ProjectedFieldsNeedsUpdating = true;
                     NotifyPropertyChanged("ObservationPoint");
                 }
             }
