@@ -117,7 +117,7 @@ namespace EMOscillator.Tests
 
                 Gui.ClickLink(form, "fieldVectorGridProblemLink");
                 Assert.Equal("Поле осциллятора в проекции XZ", Text(form, "presentationCaptionLabel"));
-                Assert.True(Shown(form, "fieldVectorGridProblemSettignsPanel"));
+                Assert.True(Shown(form, "fieldVectorGridProblemSettingsPanel"));
                 Assert.False(Shown(form, "electricLegendPanel"));
 
                 Gui.ClickLink(form, "pointChargeProblemLink");
@@ -332,7 +332,7 @@ namespace EMOscillator.Tests
                 Assert.Equal(PhaseSurfaceSettings.VectorDisplayMode.MagneticColorCoded, PhaseSurface(form).VectorMode);
                 Assert.NotEqual(electric, Gui.Picture(form));
 
-                Gui.Click(form, "phaseSurfaceProblemDisplayIntesityCheckBox");
+                Gui.Click(form, "phaseSurfaceProblemDisplayIntensityCheckBox");
                 Assert.Equal(PhaseSurfaceSettings.VectorDisplayMode.IntensityColorCodedAndDiagram, PhaseSurface(form).VectorMode);
                 Assert.Contains("и диаграмма направленности", Text(form, "presentationTopSubtitleLabel"));
                 // the radiation diagram reaches along x to 0.8 of the front

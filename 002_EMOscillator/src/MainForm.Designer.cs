@@ -353,7 +353,7 @@ namespace EMOscillator
 				return;
 			PhaseSurfaceProblem.Problem.Settings.VectorDisplayMode mode = PhaseSurfaceProblem.Problem.Settings.VectorDisplayMode.AllVectors;
 			bool fieldDistributionChecked = false;
-			if (phaseSurfaceProblemDisplayIntesityCheckBox.Checked)
+			if (phaseSurfaceProblemDisplayIntensityCheckBox.Checked)
 				mode = PhaseSurfaceProblem.Problem.Settings.VectorDisplayMode.IntensityColorCodedAndDiagram;
 			else if (phaseSurfaceProblemDisplayElectricColorCodedCheckBox.Checked)
 			{
@@ -368,7 +368,7 @@ namespace EMOscillator
 
 			((PhaseSurfaceProblem.Problem.Settings)PhaseSurfaceProblemInstance.ProblemSettings).VectorMode = mode;
 
-			fieldDistributaionLabel.Font = new Font(fieldDistributaionLabel.Font, fieldDistributionChecked ? FontStyle.Bold : FontStyle.Regular);
+			fieldDistributionLabel.Font = new Font(fieldDistributionLabel.Font, fieldDistributionChecked ? FontStyle.Bold : FontStyle.Regular);
 		}
 		#endregion
 
@@ -376,7 +376,7 @@ namespace EMOscillator
 		private void CreateFieldVectorGridProblem()
 		{
 			FieldVectorGridProblemInstance = new FieldVectorGridProblem.Problem(this);
-			FieldVectorGridProblemInstance.SettingsPanels = new[] { fieldVectorGridProblemSettignsPanel };
+			FieldVectorGridProblemInstance.SettingsPanels = new[] { fieldVectorGridProblemSettingsPanel };
 			FieldVectorGridProblemInitializeSettingsPanel();
 		}
 
@@ -573,10 +573,10 @@ namespace EMOscillator
 			this.pointChargeProblemStartButton = new System.Windows.Forms.Button();
 			this.pointChargeProblemStopButton = new System.Windows.Forms.Button();
 			this.phaseSurfaceProblemSettingsPanel = new System.Windows.Forms.Panel();
-			this.phaseSurfaceProblemDisplayIntesityCheckBox = new EMOscillator.RO8RadioButton();
+			this.phaseSurfaceProblemDisplayIntensityCheckBox = new EMOscillator.RO8RadioButton();
 			this.phaseSurfaceProblemProjectionSwitch = new EMOscillator.PlaneIndicator();
 			this.phaseSurfaceProblemDisplayMagneticColorCodedCheckBox = new EMOscillator.RO8RadioButton();
-			this.fieldDistributaionLabel = new System.Windows.Forms.Label();
+			this.fieldDistributionLabel = new System.Windows.Forms.Label();
 			this.phaseSurfaceProblemDisplayElectricColorCodedCheckBox = new EMOscillator.RO8RadioButton();
 			this.phaseSurfaceProblemDisplayVectorsCheckBox = new EMOscillator.RO8RadioButton();
 			this.phaseSurfaceProblemTimeLabel = new System.Windows.Forms.Label();
@@ -584,7 +584,7 @@ namespace EMOscillator
 			this.phaseSurfaceProblemResetButton = new System.Windows.Forms.Button();
 			this.phaseSurfaceProblemStartButton = new System.Windows.Forms.Button();
 			this.phaseSurfaceProblemStopButton = new System.Windows.Forms.Button();
-			this.fieldVectorGridProblemSettignsPanel = new System.Windows.Forms.Panel();
+			this.fieldVectorGridProblemSettingsPanel = new System.Windows.Forms.Panel();
 			this.fieldVectorGridProblemWaveLengthLabel = new System.Windows.Forms.Label();
 			this.fieldVectorGridProblemChangeCircularGridRadiusLabel = new System.Windows.Forms.Label();
 			this.fieldVectorGridProblemMousePicture = new System.Windows.Forms.PictureBox();
@@ -622,7 +622,7 @@ namespace EMOscillator
 			((System.ComponentModel.ISupportInitialize)(this.pointChargeProblemMousePicture)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pointChargeProblemFormulaImage)).BeginInit();
 			this.phaseSurfaceProblemSettingsPanel.SuspendLayout();
-			this.fieldVectorGridProblemSettignsPanel.SuspendLayout();
+			this.fieldVectorGridProblemSettingsPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.fieldVectorGridProblemMousePicture)).BeginInit();
 			this.fieldOscillationsPanel.SuspendLayout();
 			this.displayModePanel.SuspendLayout();
@@ -1112,7 +1112,7 @@ namespace EMOscillator
 			this.settingsPanel.AutoScroll = true;
 			this.settingsPanel.Controls.Add(this.pointChargeProblemSettingsPanel);
 			this.settingsPanel.Controls.Add(this.phaseSurfaceProblemSettingsPanel);
-			this.settingsPanel.Controls.Add(this.fieldVectorGridProblemSettignsPanel);
+			this.settingsPanel.Controls.Add(this.fieldVectorGridProblemSettingsPanel);
 			this.settingsPanel.Location = new System.Drawing.Point(0, 0);
 			this.settingsPanel.Margin = new System.Windows.Forms.Padding(0, 0, 20, 0);
 			this.settingsPanel.Name = "settingsPanel";
@@ -1234,10 +1234,10 @@ namespace EMOscillator
 			// 
 			this.phaseSurfaceProblemSettingsPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.phaseSurfaceProblemDisplayIntesityCheckBox);
+			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.phaseSurfaceProblemDisplayIntensityCheckBox);
 			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.phaseSurfaceProblemProjectionSwitch);
 			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.phaseSurfaceProblemDisplayMagneticColorCodedCheckBox);
-			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.fieldDistributaionLabel);
+			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.fieldDistributionLabel);
 			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.phaseSurfaceProblemDisplayElectricColorCodedCheckBox);
 			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.phaseSurfaceProblemDisplayVectorsCheckBox);
 			this.phaseSurfaceProblemSettingsPanel.Controls.Add(this.phaseSurfaceProblemTimeLabel);
@@ -1251,19 +1251,19 @@ namespace EMOscillator
 			this.phaseSurfaceProblemSettingsPanel.Size = new System.Drawing.Size(327, 509);
 			this.phaseSurfaceProblemSettingsPanel.TabIndex = 1;
 			// 
-			// phaseSurfaceProblemDisplayIntesityCheckBox
+			// phaseSurfaceProblemDisplayIntensityCheckBox
 			// 
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.ActiveColor = System.Drawing.Color.Crimson;
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.AutoSize = true;
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.HoverColor = System.Drawing.Color.SteelBlue;
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.Location = new System.Drawing.Point(3, 476);
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.Name = "phaseSurfaceProblemDisplayIntesityCheckBox";
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.Size = new System.Drawing.Size(300, 29);
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.TabIndex = 29;
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.Text = "Распределение интенсивности";
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.UseVisualStyleBackColor = true;
-			this.phaseSurfaceProblemDisplayIntesityCheckBox.CheckedChanged += new System.EventHandler(this.phaseSurfaceProblemDisplay_CheckChanged);
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.ActiveColor = System.Drawing.Color.Crimson;
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.AutoSize = true;
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.HoverColor = System.Drawing.Color.SteelBlue;
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.Location = new System.Drawing.Point(3, 476);
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.Margin = new System.Windows.Forms.Padding(3, 0, 0, 0);
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.Name = "phaseSurfaceProblemDisplayIntensityCheckBox";
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.Size = new System.Drawing.Size(300, 29);
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.TabIndex = 29;
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.Text = "Распределение интенсивности";
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.UseVisualStyleBackColor = true;
+			this.phaseSurfaceProblemDisplayIntensityCheckBox.CheckedChanged += new System.EventHandler(this.phaseSurfaceProblemDisplay_CheckChanged);
 			// 
 			// phaseSurfaceProblemProjectionSwitch
 			// 
@@ -1291,15 +1291,15 @@ namespace EMOscillator
 			this.phaseSurfaceProblemDisplayMagneticColorCodedCheckBox.UseVisualStyleBackColor = true;
 			this.phaseSurfaceProblemDisplayMagneticColorCodedCheckBox.CheckedChanged += new System.EventHandler(this.phaseSurfaceProblemDisplay_CheckChanged);
 			// 
-			// fieldDistributaionLabel
+			// fieldDistributionLabel
 			// 
-			this.fieldDistributaionLabel.AutoSize = true;
-			this.fieldDistributaionLabel.Location = new System.Drawing.Point(19, 380);
-			this.fieldDistributaionLabel.Margin = new System.Windows.Forms.Padding(0, 0, 0, 3);
-			this.fieldDistributaionLabel.Name = "fieldDistributaionLabel";
-			this.fieldDistributaionLabel.Size = new System.Drawing.Size(289, 25);
-			this.fieldDistributaionLabel.TabIndex = 24;
-			this.fieldDistributaionLabel.Text = "Распределение напряженности";
+			this.fieldDistributionLabel.AutoSize = true;
+			this.fieldDistributionLabel.Location = new System.Drawing.Point(19, 380);
+			this.fieldDistributionLabel.Margin = new System.Windows.Forms.Padding(0, 0, 0, 3);
+			this.fieldDistributionLabel.Name = "fieldDistributionLabel";
+			this.fieldDistributionLabel.Size = new System.Drawing.Size(289, 25);
+			this.fieldDistributionLabel.TabIndex = 24;
+			this.fieldDistributionLabel.Text = "Распределение напряженности";
 			// 
 			// phaseSurfaceProblemDisplayElectricColorCodedCheckBox
 			// 
@@ -1410,27 +1410,27 @@ namespace EMOscillator
 			this.phaseSurfaceProblemStopButton.Visible = false;
 			this.phaseSurfaceProblemStopButton.Click += new System.EventHandler(this.phaseSurfaceProblemStopButton_Click);
 			// 
-			// fieldVectorGridProblemSettignsPanel
+			// fieldVectorGridProblemSettingsPanel
 			// 
-			this.fieldVectorGridProblemSettignsPanel.AllowDrop = true;
-			this.fieldVectorGridProblemSettignsPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+			this.fieldVectorGridProblemSettingsPanel.AllowDrop = true;
+			this.fieldVectorGridProblemSettingsPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemWaveLengthLabel);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemChangeCircularGridRadiusLabel);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemMousePicture);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemFastForwardButton);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemTimeLabel);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemTimeTrackBar);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldOscillationsPanel);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.displayModePanel);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemResetButton);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemStartButton);
-			this.fieldVectorGridProblemSettignsPanel.Controls.Add(this.fieldVectorGridProblemStopButton);
-			this.fieldVectorGridProblemSettignsPanel.Location = new System.Drawing.Point(0, 1057);
-			this.fieldVectorGridProblemSettignsPanel.Margin = new System.Windows.Forms.Padding(0, 0, 0, 12);
-			this.fieldVectorGridProblemSettignsPanel.Name = "fieldVectorGridProblemSettignsPanel";
-			this.fieldVectorGridProblemSettignsPanel.Size = new System.Drawing.Size(327, 460);
-			this.fieldVectorGridProblemSettignsPanel.TabIndex = 2;
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemWaveLengthLabel);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemChangeCircularGridRadiusLabel);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemMousePicture);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemFastForwardButton);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemTimeLabel);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemTimeTrackBar);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldOscillationsPanel);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.displayModePanel);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemResetButton);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemStartButton);
+			this.fieldVectorGridProblemSettingsPanel.Controls.Add(this.fieldVectorGridProblemStopButton);
+			this.fieldVectorGridProblemSettingsPanel.Location = new System.Drawing.Point(0, 1057);
+			this.fieldVectorGridProblemSettingsPanel.Margin = new System.Windows.Forms.Padding(0, 0, 0, 12);
+			this.fieldVectorGridProblemSettingsPanel.Name = "fieldVectorGridProblemSettingsPanel";
+			this.fieldVectorGridProblemSettingsPanel.Size = new System.Drawing.Size(327, 460);
+			this.fieldVectorGridProblemSettingsPanel.TabIndex = 2;
 			// 
 			// fieldVectorGridProblemWaveLengthLabel
 			// 
@@ -1745,8 +1745,8 @@ namespace EMOscillator
 			((System.ComponentModel.ISupportInitialize)(this.pointChargeProblemFormulaImage)).EndInit();
 			this.phaseSurfaceProblemSettingsPanel.ResumeLayout(false);
 			this.phaseSurfaceProblemSettingsPanel.PerformLayout();
-			this.fieldVectorGridProblemSettignsPanel.ResumeLayout(false);
-			this.fieldVectorGridProblemSettignsPanel.PerformLayout();
+			this.fieldVectorGridProblemSettingsPanel.ResumeLayout(false);
+			this.fieldVectorGridProblemSettingsPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.fieldVectorGridProblemMousePicture)).EndInit();
 			this.fieldOscillationsPanel.ResumeLayout(false);
 			this.fieldOscillationsPanel.PerformLayout();
@@ -1807,7 +1807,7 @@ namespace EMOscillator
 		private System.Windows.Forms.Panel phaseSurfaceProblemSettingsPanel;
 		private PlaneIndicator phaseSurfaceProblemProjectionSwitch;
 		private RO8RadioButton phaseSurfaceProblemDisplayMagneticColorCodedCheckBox;
-		private System.Windows.Forms.Label fieldDistributaionLabel;
+		private System.Windows.Forms.Label fieldDistributionLabel;
 		private RO8RadioButton phaseSurfaceProblemDisplayElectricColorCodedCheckBox;
 		private RO8RadioButton phaseSurfaceProblemDisplayVectorsCheckBox;
 		private System.Windows.Forms.Label phaseSurfaceProblemTimeLabel;
@@ -1815,7 +1815,7 @@ namespace EMOscillator
 		private System.Windows.Forms.Button phaseSurfaceProblemResetButton;
 		private System.Windows.Forms.Button phaseSurfaceProblemStartButton;
 		private System.Windows.Forms.Button phaseSurfaceProblemStopButton;
-		private System.Windows.Forms.Panel fieldVectorGridProblemSettignsPanel;
+		private System.Windows.Forms.Panel fieldVectorGridProblemSettingsPanel;
 		private System.Windows.Forms.Label fieldVectorGridProblemWaveLengthLabel;
 		private System.Windows.Forms.Label fieldVectorGridProblemChangeCircularGridRadiusLabel;
 		private System.Windows.Forms.PictureBox fieldVectorGridProblemMousePicture;
@@ -1836,7 +1836,7 @@ namespace EMOscillator
 		private System.Windows.Forms.Button fieldVectorGridProblemStartButton;
 		private System.Windows.Forms.Button fieldVectorGridProblemStopButton;
 		private ClickThroughLabel presentationTopSubtitleLabel;
-		private RO8RadioButton phaseSurfaceProblemDisplayIntesityCheckBox;
+		private RO8RadioButton phaseSurfaceProblemDisplayIntensityCheckBox;
 		#endregion
 	}
 }

@@ -194,7 +194,7 @@ namespace EMOscillator.FieldVectorGridProblem
         {
             var visualisation = Visualisation.Default;
 
-            Gui.Canvas.SwtichToMathCoordinates(g);
+            Gui.Canvas.SwitchToMathCoordinates(g);
 
             if (settings_.GridMode == Settings.GridDisplayMode.LinearGrid)
             {
@@ -279,15 +279,15 @@ namespace EMOscillator.FieldVectorGridProblem
         }
         private void ComputeRadialGrid()
         {
-            var nextRadiuse = settings_.NearbyDistance;
+            var nextRadius = settings_.NearbyDistance;
             var currentRadius = 0.0f;
             var angularStep = 2.0 * Math.PI / settings_.InitialPointsPerCircle;
             for (var radius = settings_.NearbyDistance; radius < maxRadius_; radius = currentRadius)
             {
                 currentRadius = radius + settings_.RadialStep;
-                if (currentRadius >= 2.0f * nextRadiuse)
+                if (currentRadius >= 2.0f * nextRadius)
                 {
-                    nextRadiuse = radius;
+                    nextRadius = radius;
                     angularStep /= 2.0;
                 }
                 for (var angle = 0.0; angle <= 2.0 * Math.PI; angle += angularStep)
@@ -393,7 +393,7 @@ namespace EMOscillator.FieldVectorGridProblem
             private float circularGridRadius_;
             private bool showWaveLength_;
             private float gridStep_;
-            private uint initialPointsPerCirce_;
+            private uint initialPointsPerCircle_;
             private float honestVectorsSizeFactor_;
 
             public Settings()
@@ -498,12 +498,12 @@ namespace EMOscillator.FieldVectorGridProblem
             }
             public uint InitialPointsPerCircle
             {
-                get { return initialPointsPerCirce_; }
+                get { return initialPointsPerCircle_; }
                 set
                 {
-                    if (initialPointsPerCirce_ != value)
+                    if (initialPointsPerCircle_ != value)
                     {
-                        initialPointsPerCirce_ = value;
+                        initialPointsPerCircle_ = value;
                         GridNeedsUpdating = true;
                         NotifyPropertyChanged("InitialPointsPerCircle");
                     }

@@ -70,7 +70,7 @@ namespace EMOscillator
             }
         }
 
-        public void SwtichToMathCoordinates(Graphics g)
+        public void SwitchToMathCoordinates(Graphics g)
         {
             g.TranslateTransform(g.VisibleClipBounds.Width / 2, g.VisibleClipBounds.Height / 2);
             g.ScaleTransform(Ratio, -Ratio);

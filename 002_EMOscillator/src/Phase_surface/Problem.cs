@@ -129,7 +129,7 @@ namespace EMOscillator.PhaseSurfaceProblem
 
         protected override void PaintSolution(System.Drawing.Graphics g)
         {
-            Gui.Canvas.SwtichToMathCoordinates(g);
+            Gui.Canvas.SwitchToMathCoordinates(g);
             PaintGeneral(g);
 
             if (settings_.VectorMode == Settings.VectorDisplayMode.AllVectors)
@@ -311,14 +311,14 @@ namespace EMOscillator.PhaseSurfaceProblem
                 settings_.PresentationSize.Height)
             {
                 MaxTime = Computational.GetTime(
-                  (settings_.PresentationSize.Width / 2) - settings_.PresenatationPanelMargin,
+                  (settings_.PresentationSize.Width / 2) - settings_.PresentationPanelMargin,
                   0);
             }
             else
             {
                 MaxTime = Computational.GetTime(
                     0,
-                    (settings_.PresentationSize.Height / 2) - settings_.PresenatationPanelMargin);
+                    (settings_.PresentationSize.Height / 2) - settings_.PresentationPanelMargin);
             }
         }
 
@@ -729,7 +729,7 @@ namespace EMOscillator.PhaseSurfaceProblem
                     IntensityPlotPointsNumber / 3) * 3 + 1;
                 IntensityPlotSizeFactor = PhaseSurfaceProblemInitialSettings.Default.
                     IntensityPlotSizeFactor;
-                PresenatationPanelMargin = PhaseSurfaceProblemInitialSettings.Default.
+                PresentationPanelMargin = PhaseSurfaceProblemInitialSettings.Default.
                     PresentationPanelMargin;
             }
 
@@ -813,7 +813,7 @@ namespace EMOscillator.PhaseSurfaceProblem
             /// The presentation panel margin
             /// </summary>
             private double presentationPanelMargin_;
-            public double PresenatationPanelMargin
+            public double PresentationPanelMargin
             {
                 get { return presentationPanelMargin_; }
                 set
@@ -821,7 +821,7 @@ namespace EMOscillator.PhaseSurfaceProblem
                     if (presentationPanelMargin_ != value)
                     {
                         presentationPanelMargin_ = value;
-                        NotifyPropertyChanged("PresenatationPanelMargin");
+                        NotifyPropertyChanged("PresentationPanelMargin");
                     }
                 }
             }

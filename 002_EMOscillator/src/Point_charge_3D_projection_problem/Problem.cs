@@ -61,7 +61,7 @@ namespace EMOscillator.PointCharge3DProblem
         protected override void PaintSolution(Graphics g)
         {
             var visualisation = Visualisation.Default;
-            Gui.Canvas.SwtichToMathCoordinates(g);
+            Gui.Canvas.SwitchToMathCoordinates(g);
         }
 
         private void Settings_PropertyChanged(object sender, PropertyChangedEventArgs e)

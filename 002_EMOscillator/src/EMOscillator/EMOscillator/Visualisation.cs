@@ -537,7 +537,7 @@ namespace EMOscillator
         /// </summary>
         /// <param name="g"></param>
         /// <param name="radius">Distance of the intensity curve from the center</param>
-        public void DrawXZInstensitySurface(Graphics g, float radius)
+        public void DrawXZIntensitySurface(Graphics g, float radius)
         {
             float diameter = 2 * radius;
             g.DrawEllipse(linePen_, 0, -radius, diameter, diameter);
@@ -550,7 +550,7 @@ namespace EMOscillator
         /// <param name="g"></param>
         /// <param name="innerRadius">Radius of the inner circle</param>
         /// <param name="outerRadius">Radius of the outer circle</param>
-        public void DrawXYInstensitySurface(Graphics g, float innerRadius, float outerRadius)
+        public void DrawXYIntensitySurface(Graphics g, float innerRadius, float outerRadius)
         {
             float innerDiameter = 2 * innerRadius;
             float outerDiameter = 2 * outerRadius;

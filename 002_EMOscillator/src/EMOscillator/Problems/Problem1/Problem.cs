@@ -214,7 +214,7 @@ namespace EMOscillator.PointChargeProblem {
         /// </summary>
         protected override void PaintSolution(Graphics g) {
             var vis = Visualisation.Default;
-            Gui.Canvas.SwtichToMathCoordinates(g);
+            Gui.Canvas.SwitchToMathCoordinates(g);
             try {
                 if (settings_.Mode == DisplayMode.ShowXZPlane) {
                     // indigo part
