@@ -162,11 +162,10 @@ namespace EMOscillator.FieldVectorGridProblem
                             RatioFaker.Faker(distanceToOscillator, 1f)
                             ));
                         solution_.MagneticField.Add(
-                            (float)(
                                 (-Computational.XZPlaneGetNormalizedMagneticField(
                                 settings_.Time, point.X, 0.0, point.Y)
                                  * RatioFaker.Faker(distanceToOscillator, 1f))
-                                 / settings_.MaximumAcceptableAmplitudeVectorLength));
+                                 / settings_.MaximumAcceptableAmplitudeVectorLength);
                     }
                     else
                     {
@@ -176,10 +175,9 @@ namespace EMOscillator.FieldVectorGridProblem
                             settings_.PresentationSize.Height * settings_.HonestVectorsSizeFactor / electricAmplitude
                             ));
                         solution_.MagneticField.Add(
-                            (float)(
                                 (-Computational.XZPlaneGetMagneticField(
                                 settings_.Time, point.X, 0.0, point.Y)
-                                 / magneticAmplitude) * 7));
+                                 / magneticAmplitude) * 7);
                     }
                 }
                 else

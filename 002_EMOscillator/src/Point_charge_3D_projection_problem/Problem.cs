@@ -60,7 +60,6 @@ namespace EMOscillator.PointCharge3DProblem
 
         protected override void PaintSolution(Graphics g)
         {
-            var visualisation = Visualisation.Default;
             Gui.Canvas.SwitchToMathCoordinates(g);
         }
 

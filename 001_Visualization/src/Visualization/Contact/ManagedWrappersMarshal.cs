@@ -11,15 +11,11 @@ namespace ManagedWrappers
     {
         unsafe public static PointF GetPointFFromComputationalPoint(Math.ComputationalPoint* cpnt)
         {
-            PointF result;
-
-            result = new PointF
+            return new PointF
             (
                 (float)cpnt->xcoord_,
                 (float)cpnt->ycoord_
             );
-
-            return result;
         }
     }
 #pragma warning restore 1591

@@ -13,7 +13,7 @@ public class ChargeFieldHandle : IDisposable
 
     unsafe private void DestroyInstance()
     {
-        NativeMethods.Delete((void*)instance_);
+        NativeMethods.Delete(instance_);
         instance_ = null;
     }
 
@@ -52,11 +52,10 @@ public class ComputationalApiHandle : IDisposable
 
     unsafe private void DestroyInstance()
     {
-        Computational.ComputationalAPI* instance = instance_;
-        if (instance != null)
+        if (instance_ != null)
         {
-            NativeMethods.ComputationalAPIDestructor(instance);
-            NativeMethods.Delete((void*)instance);
+            NativeMethods.ComputationalAPIDestructor(instance_);
+            NativeMethods.Delete(instance_);
             instance_ = null;
         }
     }
@@ -96,7 +95,7 @@ public class ProjectedFieldsHandle : IDisposable
 
     unsafe private void DestroyInstance()
     {
-        NativeMethods.Delete((void*)instance_);
+        NativeMethods.Delete(instance_);
         instance_ = null;
     }
 

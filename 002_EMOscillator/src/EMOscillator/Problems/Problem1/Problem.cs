@@ -155,9 +155,9 @@ namespace EMOscillator.PointChargeProblem {
 
             solution_.ChargePosition = new PointF(
                 settings_.ChargePosition.X,
-                settings_.ChargePosition.Y + (float)chargeField_.ZCoordinate(settings_.Time)
+                settings_.ChargePosition.Y + chargeField_.ZCoordinate(settings_.Time)
             );
-            solution_.ZCoordinateValue = (float)(chargeField_.ZCoordinateNormalized(settings_.Time) + 1) / 2f;
+            solution_.ZCoordinateValue = (chargeField_.ZCoordinateNormalized(settings_.Time) + 1) / 2f;
 
 
             // indigo part
