@@ -42,7 +42,7 @@ namespace EMOscillator
 
 		#endregion
 
-		#region ProblemInstances: PointChargeProblemInstance, PhaseSurfaceProblemInstance, FieldVectorGridProblemInstance
+		#region Problem instances
 
 		public PointChargeProblem.Problem PointChargeProblemInstance { get; private set; }
 		public PhaseSurfaceProblem.Problem PhaseSurfaceProblemInstance { get; private set; }
@@ -50,7 +50,7 @@ namespace EMOscillator
 
 		#endregion
 
-		#region Canvas, RedrawPresentation(), UpdatePresentationCaption(), ClaimLegendPanels(), OnPresentationPanelClick(), currentProblem_
+		#region Presentation
 
 		public DoubleBufferedCanvas Canvas { get; private set; }
 		public void RedrawPresentation()
