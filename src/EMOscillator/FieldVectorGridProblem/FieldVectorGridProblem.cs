@@ -448,7 +448,7 @@ namespace EMOscillator.FieldVectorGridProblem
                     {
                         circularGridRadius_ = value;
                         GridNeedsUpdating = true;
-                        NotifyPropertyChanged("CircularGridRadius");
+                        NotifyPropertyChanged("UserRadius");
                     }
                 }
             }
@@ -490,7 +490,7 @@ namespace EMOscillator.FieldVectorGridProblem
                     {
                         gridStep_ = value;
                         GridNeedsUpdating = true;
-                        NotifyPropertyChanged("GridStep");
+                        NotifyPropertyChanged("RadialStep");
                     }
                 }
             }

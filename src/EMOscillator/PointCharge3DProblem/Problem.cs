@@ -182,7 +182,7 @@ namespace EMOscillator.PointCharge3DProblem
                     {
                         waveCircularFrequency_ = value;
                         ProjectedFieldsNeedsUpdating = true;
-                        NotifyPropertyChanged("WaveCircularFrequency");
+                        NotifyPropertyChanged("CircularFrequency");
                     }
                 }
             }
@@ -214,7 +214,7 @@ namespace EMOscillator.PointCharge3DProblem
                     if (vectorRatio_ != value)
                     {
                         vectorRatio_ = value;
-                        NotifyPropertyChanged("VectorRatio");
+                        NotifyPropertyChanged("ElectricVectorRatio");
                     }
                 }
             }

@@ -117,7 +117,7 @@ namespace EMOscillator.PointChargeProblem {
                 set {
                     if (waveCircularFrequency_ != value) {
                         waveCircularFrequency_ = value;
-                        NotifyPropertyChanged("WaveCircularFrequency");
+                        NotifyPropertyChanged("CircularFrequency");
                     }
                 }
             }
@@ -150,7 +150,7 @@ namespace EMOscillator.PointChargeProblem {
 
                         RecountLocalObservationPoints();
 
-                        NotifyPropertyChanged("secondObservationPoint");
+                        NotifyPropertyChanged("SecondObservationPoint");
                     } 
                 }
             }
