@@ -258,7 +258,6 @@ namespace EMOscillator.PointChargeProblem {
                     if (settings_.SecondObservationPoint != PointF.Empty) {
                         vis.DrawConnectorLine(g, settings_.XYChargePosition, settings_.SecondXYObservationPoint);
                         vis.DrawMagneticVector(g, settings_.SecondXYObservationPoint, new PointF(0, solution_.SecondMagneticField));
-                        vis.DrawPointChargeElectricVector(g, settings_.SecondXYObservationPoint, new PointF(solution_.SecondElectricField.X, 0));
                         vis.DrawInvisibleElectricVector(g, settings_.SecondXYObservationPoint, solution_.SecondInvisibleElectricFieldDelta, solution_.SecondInvisibleElectricFieldDeltaMaximum);
                         if (settings_.TimeAnimator.Running) {
                             vis.DrawPointChargeElectricVector(g, settings_.SecondXYObservationPoint, new PointF(solution_.SecondElectricField.X, 0));
