@@ -66,6 +66,11 @@ namespace EMOscillator
         {
             lock (LockObject)
             {
+                if (Image != null)
+                {
+                    Image.Dispose();
+                }
+
                 Image = newImage_;
             }
         }

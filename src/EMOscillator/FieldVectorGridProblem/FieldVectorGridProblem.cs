@@ -247,6 +247,7 @@ namespace EMOscillator.FieldVectorGridProblem
                 inverse.TransformPoints(point);
 
                 g.DrawString(waveLengthString, waveLengthLabellingFont, Brushes.Black, point[0]);
+                waveLengthLabellingFont.Dispose();
 
 
             }
