@@ -95,7 +95,6 @@ namespace EMOscillator
                 invisibleElectricBrush_ = new SolidBrush(value);
                 invisibleElectricPen_ = new Pen(value, VECTOR_WIDTH);
                 invisibleElectricOutlinePen_ = new Pen(Color.FromArgb(INVISIBLE_VECTOR_OUTLINE_ALPHA, value));
-                pointChargeGhostElectricPen_ = new Pen(Color.FromArgb(GHOST_VECTOR_ALPHA, value), VECTOR_WIDTH);
             }
         }
 
