@@ -16,7 +16,7 @@ namespace EMOscillator
         {
             float lengthDelta = MinimumLength - MaximumLength;
             Faker = (r, norm) => {
-                float distanceRatio = (r - NearbyDistance) / FarDistance;
+                float distanceRatio = (r - NearbyDistance) / (FarDistance - NearbyDistance);
                 return (MaximumLength + distanceRatio * lengthDelta) / norm;
             };
         }
