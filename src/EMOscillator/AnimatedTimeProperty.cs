@@ -36,7 +36,17 @@ namespace EMOscillator
 
         #region Public Properties
 
-        public double Time { get; set; }
+        public double Time
+        {
+            get { return time_; }
+            set
+            {
+                lock (timeLock_)
+                {
+                    time_ = value;
+                }
+            }
+        }
 
         public bool Running
         {
@@ -111,7 +121,10 @@ namespace EMOscillator
             while (animationThread_ == thread)
             {
                 double step = watch.Elapsed.TotalSeconds;
-                Time += step - lastStep;
+                lock (timeLock_)
+                {
+                    time_ += step - lastStep;
+                }
                 lastStep = step;
 
                 var args = new TimeAnimatedEventArgs(Time);
@@ -138,6 +151,8 @@ namespace EMOscillator
 
         private readonly SynchronizationContext guiContext_;
         private Thread animationThread_;
+        private readonly object timeLock_ = new object();
+        private double time_;
 
         #endregion
     }
